@@ -1,3 +1,8 @@
+[assembly: global::System.Data.Objects.DataClasses.EdmSchemaAttribute()]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("TeachBookManagerModel", "FK_BookOut_BookStore", "BookStore", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(TeachBookManagerModel.BookStore), "BookOut", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(TeachBookManagerModel.BookOut), true)]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("TeachBookManagerModel", "FK_BookOut_Users", "Users", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(TeachBookManagerModel.Users), "BookOut", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(TeachBookManagerModel.BookOut), true)]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("TeachBookManagerModel", "FK_BookStore_Users", "Users", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(TeachBookManagerModel.Users), "BookStore", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(TeachBookManagerModel.BookStore), true)]
+
 namespace TeachBookManagerModel
 {
     public class TeachBookManagerEntities : System.Data.Objects.ObjectContext
