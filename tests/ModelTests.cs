@@ -73,10 +73,11 @@ public class ModelTests
         using (var context = new TeachBookManagerEntities())
         {
             var user = Users.CreateUsers(0, tag, "pw");
-            context.AddToBookStore(NewBook(user, tag));
+            var book = NewBook(user, tag);
+            context.AddToBookStore(book);
             context.SaveChanges();
             userId = user.id;
-            bookId = context.BookStore.Single(b => b.bookname == tag).id;
+            bookId = book.id;
         }
         using (var context = new TeachBookManagerEntities())
         {

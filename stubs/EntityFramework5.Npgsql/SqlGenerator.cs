@@ -50,16 +50,16 @@ namespace Npgsql
                     return Relation(query.Query);
                 case DbInsertCommandTree insert:
                     var sets = insert.SetClauses.Cast<DbSetClause>().ToList();
-                    return "INSERT INTO " + Table(insert.Target)
+                    return "INSERT INTO " + From(insert.Target)
                         + (sets.Count == 0 ? " DEFAULT VALUES" : " (" + List(sets, s => Column(s.Property)) + ") VALUES (" + List(sets, s => Scalar(s.Value)) + ")")
                         + Returning(insert.Returning);
                 case DbUpdateCommandTree update:
                     var key = Quote(((EntityTypeBase)update.Target.VariableType.EdmType).KeyMembers[0].Name);
                     var assignments = update.SetClauses.Count == 0 ? key + " = " + key
                         : List(update.SetClauses.Cast<DbSetClause>(), s => Column(s.Property) + " = " + Scalar(s.Value));
-                    return "UPDATE " + Table(update.Target) + " SET " + assignments + " WHERE " + Scalar(update.Predicate) + Returning(update.Returning);
+                    return "UPDATE " + From(update.Target) + " SET " + assignments + " WHERE " + Scalar(update.Predicate) + Returning(update.Returning);
                 case DbDeleteCommandTree delete:
-                    return "DELETE FROM " + Table(delete.Target) + " WHERE " + Scalar(delete.Predicate);
+                    return "DELETE FROM " + From(delete.Target) + " WHERE " + Scalar(delete.Predicate);
             }
             throw new NotSupportedException(tree.GetType().Name);
         }
@@ -193,11 +193,6 @@ namespace Npgsql
         string OrderBy(IList<DbSortClause> sortOrder)
         {
             return " ORDER BY " + List(sortOrder, s => Scalar(s.Expression) + (s.Ascending ? " ASC" : " DESC"));
-        }
-
-        string Table(DbExpressionBinding target)
-        {
-            return TableName(((DbScanExpression)target.Expression).Target) + " AS " + Quote(target.VariableName);
         }
 
         static string TableName(EntitySetBase entitySet)
