@@ -87,8 +87,7 @@ namespace Npgsql
                 case DbGroupByExpression groupBy:
                     aliases[groupBy.Input.GroupVariableName] = groupBy.Input.VariableName;
                     var items = groupBy.Keys.Select(Scalar).Concat(groupBy.Aggregates.Select(Aggregate));
-                    var names = ((RowType)((CollectionType)groupBy.ResultType.EdmType).TypeUsage.EdmType).Properties;
-                    return "SELECT " + string.Join(", ", items.Zip(names, (item, name) => item + " AS " + Quote(name.Name)))
+                    return "SELECT " + Named(items, (RowType)((CollectionType)groupBy.ResultType.EdmType).TypeUsage.EdmType)
                         + " FROM (" + Relation(groupBy.Input.Expression) + ") AS " + Quote(groupBy.Input.VariableName)
                         + (groupBy.Keys.Count == 0 ? "" : " GROUP BY " + List(groupBy.Keys, Scalar));
             }
@@ -153,7 +152,12 @@ namespace Npgsql
             {
                 throw new NotSupportedException(projection.ExpressionKind.ToString());
             }
-            return string.Join(", ", row.Arguments.Zip(type.Properties, (argument, name) => Scalar(argument) + " AS " + Quote(name.Name)));
+            return Named(row.Arguments.Select(Scalar), type);
+        }
+
+        static string Named(IEnumerable<string> items, RowType row)
+        {
+            return string.Join(", ", items.Zip(row.Properties, (item, property) => item + " AS " + Quote(property.Name)));
         }
 
         string Returning(DbExpression returning)
